@@ -4,6 +4,7 @@ namespace EvmeVex.Model
     {
         private string _UserName;
         private int _Level;
+        private string _UserPass;
 
         /// <summary>
         /// Default instance has an empty name and level 0, so UserName is non-null unless a caller
@@ -35,6 +36,12 @@ namespace EvmeVex.Model
         {
             get { return _Level; }
             set { _Level = value; }
+        }
+
+        public string UserPass
+        {
+            get { return _UserPass; }
+            set { _UserPass = value; }
         }
     }
 }

@@ -3,9 +3,6 @@ using System.Data.SqlClient;
 
 namespace EvmeVex.DALProfile
 {
-    /// <summary>
-    /// Each call opens its own connection and closes it before it returns.
-    /// </summary>
     public static class SqlHelper
     {
         public static object ExecuteScalar(string connectionString, CommandType cmdType, string cmdText, params SqlParameter[] commandParameters)

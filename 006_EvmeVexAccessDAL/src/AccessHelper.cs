@@ -3,9 +3,6 @@ using System.Data.OleDb;
 
 namespace EvmeVex.DALProfile
 {
-    /// <summary>
-    /// Each call opens its own connection and closes it before it returns.
-    /// </summary>
     public static class AccessHelper
     {
         public static object ExecuteScalar(string connectionString, CommandType cmdType, string cmdText, params OleDbParameter[] commandParameters)

@@ -4,7 +4,7 @@ using EvmeVex.Stubs;
 
 namespace System.Data.OleDb
 {
-    public class OleDbParameter : Parameter
+    public class OleDbParameter : Tuple<string, object>
     {
         public OleDbParameter(string parameterName, object value) : base(parameterName, value) { }
     }

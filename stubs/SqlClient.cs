@@ -4,7 +4,7 @@ using EvmeVex.Stubs;
 
 namespace System.Data.SqlClient
 {
-    public class SqlParameter : Parameter
+    public class SqlParameter : Tuple<string, object>
     {
         public SqlParameter(string parameterName, object value) : base(parameterName, value) { }
     }

@@ -1,6 +1,5 @@
-// Stand-in for the SQL Server and Access engines, which can't be had on this machine: the provider
-// types of SqlClient.cs and OleDb.cs derive from these, which hand each command on to SQLite through
-// Mono.Data.Sqlite. The DAL projects compile it off Windows only.
+// Stand-in for the SQL Server and Access engines, which can't be had here: the types of SqlClient.cs
+// and OleDb.cs derive from these, which run each command on SQLite through Mono.Data.Sqlite.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,18 +7,6 @@ using Mono.Data.Sqlite;
 
 namespace EvmeVex.Stubs
 {
-    public class Parameter
-    {
-        public string ParameterName;
-        public object Value;
-
-        public Parameter(string parameterName, object value)
-        {
-            ParameterName = parameterName;
-            Value = value;
-        }
-    }
-
     public class Connection : IDisposable
     {
         internal SqliteConnection sqlite;
@@ -50,7 +37,7 @@ namespace EvmeVex.Stubs
     public class Command
     {
         public CommandType CommandType;
-        public List<Parameter> Parameters = new List<Parameter>();
+        public List<Tuple<string, object>> Parameters = new List<Tuple<string, object>>();
         private string cmdText;
         private Connection connection;
 
@@ -64,8 +51,8 @@ namespace EvmeVex.Stubs
         {
             SqliteCommand cmd = new SqliteCommand(cmdText, connection.sqlite);
             cmd.CommandType = CommandType;
-            foreach (Parameter p in Parameters)
-                cmd.Parameters.AddWithValue(p.ParameterName, p.Value);
+            foreach (Tuple<string, object> p in Parameters)
+                cmd.Parameters.AddWithValue(p.Item1, p.Item2);
             return cmd;
         }
 

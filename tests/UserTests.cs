@@ -12,9 +12,9 @@ namespace EvmeVex.Tests
         {
             User user = new User();
             string name = "user" + System.Guid.NewGuid().ToString("N");
-            Assert.True(user.CheckUser(name));
             UserInfo info = new UserInfo(name, 0);
-            info.UserPass = "pass";
+            info.UserPass = "old";
+            Assert.True(user.CheckUser(name));
             Assert.Equal(1, user.InsertUser(info));
             Assert.False(user.CheckUser(name));
 

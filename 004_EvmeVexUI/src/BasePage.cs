@@ -38,7 +38,7 @@ namespace EvmeVex.UI
 
                 // Response.Redirect(string) ends the response, so later Load handlers, including
                 // level checks, do not run.
-                Response.Redirect("Default.aspx?ErrMsg=" + Server.UrlDecode("请登录后再访问!"));
+                Response.Redirect("Default.aspx?ErrMsg=" + Server.UrlEncode("请登录后再访问!"));
             }
         }
 
@@ -62,7 +62,7 @@ namespace EvmeVex.UI
             if (Convert.ToInt32(Session["Level"]) < 2)
             {
 
-                Response.Redirect("Default.aspx?ErrMsg=" + Server.UrlDecode("权限小于2不能访问!"));
+                Response.Redirect("Default.aspx?ErrMsg=" + Server.UrlEncode("权限小于2不能访问!"));
             }
         }
     }
@@ -81,7 +81,7 @@ namespace EvmeVex.UI
             if (Convert.ToInt32(Session["Level"]) < 1)
             {
 
-                Response.Redirect("Default.aspx?ErrMsg=" + Server.UrlDecode("权限小于1不能访问!"));
+                Response.Redirect("Default.aspx?ErrMsg=" + Server.UrlEncode("权限小于1不能访问!"));
             }
         }
     }

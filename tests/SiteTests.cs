@@ -11,7 +11,7 @@ namespace EvmeVex.Tests
     // Starts the site as the README does, on its Web.config (the SQL Server path).
     public class SiteTests : IDisposable
     {
-        private static readonly string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../004_EvmeVexUI"));
+        private static readonly string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../EvmeVex.UI"));
         private Process fastcgi = Start("fastcgi-mono-server4", "--applications=/:. --socket=tcp:127.0.0.1:9000");
         private CookieContainer cookies = new CookieContainer();
         private string location;

@@ -28,40 +28,40 @@ namespace EvmeVex.SQLServerDAL
                 CommandType.Text, 
                 string.Format("Select count(1) From {0} Where UserName=@UserName",
                     tableName),
-                new SqlParameter("@UserName", (object)userName ?? string.Empty)));
+                new SqlParameter("@UserName", userName ?? string.Empty)));
         }
 
         public int InsertUser(UserInfo userInfo)
         {
             // Returns the affected row count. A null name or password is stored as an empty
             // string.
-            return (int)(SqlHelper.ExecuteNonQuery(DBConfig.SqlStr,
+            return SqlHelper.ExecuteNonQuery(DBConfig.SqlStr,
                 CommandType.Text,
                 string.Format("Insert Into {0}(UserName,UserPass) Values(@UserName,@UserPass)", 
                     tableName),
-                new SqlParameter("@UserName", (object)userInfo.UserName ?? string.Empty),
-                new SqlParameter("@UserPass", (object)userInfo.UserPass ?? string.Empty)));
+                new SqlParameter("@UserName", userInfo.UserName ?? string.Empty),
+                new SqlParameter("@UserPass", userInfo.UserPass ?? string.Empty));
         }
 
         public int UpdateUser(int id, UserInfo userInfo)
         {
              // The id is an int, so formatting it into the text only ever inserts digits. Returns
              // 0 when no row has that id.
-             return (int)(SqlHelper.ExecuteNonQuery(DBConfig.SqlStr,
+             return SqlHelper.ExecuteNonQuery(DBConfig.SqlStr,
                 CommandType.Text,
                 string.Format("Update {0} Set UserPass=@UserPass Where Id={1}", 
                     tableName, 
                     id.ToString()),
-                new SqlParameter("@UserPass", (object)userInfo.UserPass ?? string.Empty)));
+                new SqlParameter("@UserPass", userInfo.UserPass ?? string.Empty));
         }
 
         public int DeleteUser(int id)
         {
-            return (int)(SqlHelper.ExecuteNonQuery(DBConfig.SqlStr,
+            return SqlHelper.ExecuteNonQuery(DBConfig.SqlStr,
                 CommandType.Text,
                 string.Format("Delete From {0} Where Id={1}",
                     tableName,
-                    id.ToString())));
+                    id.ToString()));
         }
 
         /// <summary>
@@ -69,10 +69,10 @@ namespace EvmeVex.SQLServerDAL
         /// </summary>
         public DataTable SelectUser()
         {
-            return (SqlHelper.Execute(DBConfig.SqlStr,
+            return SqlHelper.Execute(DBConfig.SqlStr,
                 CommandType.Text,
                 string.Format("Select * From {0} Order By Id Desc",
-                    tableName)));
+                    tableName));
         }
     }
 }

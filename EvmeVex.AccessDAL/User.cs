@@ -18,12 +18,11 @@ namespace EvmeVex.AccessDAL {
         private string tableName = "[User]"; 
 
         public int CheckUser(string userName) {
-            object obj = AccessHelper.ExecuteScalar(DBConfig.AccessStr, CommandType.Text, string.Format(
-                "Select count(1) From {0} Where UserName=@UserName", tableName),
-                new OleDbParameter("@UserName", userName ?? string.Empty));
             // Returns the match count; zero means the name is free. A null name is matched as an
             // empty string.
-            return (int)obj;
+            return (int)AccessHelper.ExecuteScalar(DBConfig.AccessStr, CommandType.Text, string.Format(
+                "Select count(1) From {0} Where UserName=@UserName", tableName),
+                new OleDbParameter("@UserName", userName ?? string.Empty));
         }
 
         public int InsertUser(UserInfo userInfo) {

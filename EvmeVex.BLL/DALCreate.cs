@@ -9,14 +9,12 @@ namespace EvmeVex.BLL
         /// Read once when the type is first used; a missing WebDAL setting throws here, not at each
         /// call.
         /// </summary>
-        public static readonly string WebDAL = System.Configuration.ConfigurationManager.AppSettings["WebDAL"].ToString();
+        public static readonly string WebDAL = ConfigurationManager.AppSettings["WebDAL"].ToString();
         public static EvmeVex.DALFactory.IUser CreateUser()
         {
-            string ClassNamespace = WebDAL + ".User";
-
             // WebDAL names both the assembly to load and the namespace of its User class, so the
             // configured value must match the assembly name and that namespace.
-            return (EvmeVex.DALFactory.IUser)Assembly.Load(WebDAL).CreateInstance(ClassNamespace);
+            return (EvmeVex.DALFactory.IUser)Assembly.Load(WebDAL).CreateInstance(WebDAL + ".User");
         }
     }
 }

@@ -22,10 +22,9 @@ namespace EvmeVex.BLL
 
         public bool CheckUser(string userName)
         {
-            int iReturn = dal.CheckUser(userName);
             // Treats a zero result from the data layer as the name being free; any other value
             // means taken.
-            if (iReturn == 0)
+            if (dal.CheckUser(userName) == 0)
                 return true;
             else
                 return false;

@@ -12,13 +12,13 @@ namespace EvmeVex.Common
         /// the indexer return null and ToString throw.
         /// </summary>
         public static readonly string AccessStr =
-            System.Configuration.ConfigurationManager.ConnectionStrings["AccessConnectionString"].ToString();
+            ConfigurationManager.ConnectionStrings["AccessConnectionString"].ToString();
 
         /// <summary>
         /// Config changes after startup are not seen until the application restarts.
         /// </summary>
         public static readonly string SqlStr =
-            System.Configuration.ConfigurationManager.ConnectionStrings["SQLConnectionString"].ToString();
+            ConfigurationManager.ConnectionStrings["SQLConnectionString"].ToString();
 
     }
 
